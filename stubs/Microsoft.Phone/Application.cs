@@ -109,8 +109,6 @@ namespace System.Windows
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
     {
-        public Exception ExceptionObject { get; set; }
-        public bool Handled { get; set; }
     }
 }
 

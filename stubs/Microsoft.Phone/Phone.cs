@@ -19,7 +19,7 @@ namespace Microsoft.Phone.Controls
         public bool CanGoBack => backStack.Count > 0;
 
         // Shows a new instance of the x:Class of the XAML at source in the app's assembly.
-        public bool Navigate(Uri source)
+        public void Navigate(Uri source)
         {
             object page;
             try
@@ -30,13 +30,12 @@ namespace Microsoft.Phone.Controls
             }
             catch (Exception e)
             {
-                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs { Uri = source, Exception = e });
-                return false;
+                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs { Exception = e });
+                return;
             }
             if (shown != null)
                 backStack.Push(shown);
-            Show(new NavigationEventArgs { Content = page, Uri = source });
-            return true;
+            Show(new NavigationEventArgs { Content = page });
         }
 
         public void GoBack() => Show(backStack.Pop());
@@ -68,12 +67,10 @@ namespace System.Windows.Navigation
     public class NavigationEventArgs : EventArgs
     {
         public object Content { get; set; }
-        public Uri Uri { get; set; }
     }
 
     public class NavigationFailedEventArgs : EventArgs
     {
-        public Uri Uri { get; set; }
         public Exception Exception { get; set; }
     }
 }
