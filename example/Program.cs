@@ -72,7 +72,7 @@ public static class Phone
     static IEnumerable<object> Walk(object element) => element switch
     {
         Panel panel => panel.Children.SelectMany(Walk),
-        ContentControl control when control.Content is UIElement content => Walk(content).Prepend(control),
+        ContentControl { Content: UIElement content } => Walk(content),
         _ => new[] { element },
     };
 }
