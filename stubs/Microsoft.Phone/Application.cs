@@ -103,7 +103,7 @@ namespace System.Windows
         static object Value(string text, Type type)
         {
             var value = text.StartsWith("{StaticResource ") ? Current.Resources[text[16..^1]] : text;
-            return type.IsInstanceOfType(value) ? value : TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+            return type.IsInstanceOfType(value) ? value : TypeDescriptor.GetConverter(type).ConvertFromInvariantString((string)value);
         }
     }
 
