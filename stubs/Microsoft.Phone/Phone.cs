@@ -10,8 +10,7 @@ namespace Microsoft.Phone.Controls
 {
     public class PhoneApplicationFrame : ContentControl
     {
-        readonly Stack<NavigationEventArgs> backStack = new Stack<NavigationEventArgs>();
-        NavigationEventArgs shown;
+        readonly Stack<object> backStack = new Stack<object>();
 
         public event EventHandler<NavigationEventArgs> Navigated;
         public event EventHandler<NavigationFailedEventArgs> NavigationFailed;
@@ -33,18 +32,17 @@ namespace Microsoft.Phone.Controls
                 NavigationFailed?.Invoke(this, new NavigationFailedEventArgs { Exception = e });
                 return;
             }
-            if (shown != null)
-                backStack.Push(shown);
-            Show(new NavigationEventArgs { Content = page });
+            if (Content != null)
+                backStack.Push(Content);
+            Show(page);
         }
 
         public void GoBack() => Show(backStack.Pop());
 
-        void Show(NavigationEventArgs entry)
+        void Show(object page)
         {
-            shown = entry;
-            Content = entry.Content;
-            Navigated?.Invoke(this, entry);
+            Content = page;
+            Navigated?.Invoke(this, new NavigationEventArgs { Content = page });
         }
     }
 
